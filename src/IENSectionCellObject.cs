@@ -1,0 +1,10 @@
+namespace LanveTec.ENFramework
+{
+	/// <summary>
+	/// Content bound to a single section cell.
+	/// </summary>
+	public interface IENSectionCellObject : IENContentObject
+	{
+		ISectionCell SectionCell { get; }
+	}
+}

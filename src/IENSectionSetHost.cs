@@ -1,0 +1,10 @@
+namespace LanveTec.ENFramework
+{
+	/// <summary>
+	/// An object that owns a section set.
+	/// </summary>
+	public interface IENSectionSetHost
+	{
+		ISectionSet SectionSet      {get;}
+	}
+}

@@ -1,0 +1,10 @@
+namespace LanveTec.ENFramework
+{
+	/// <summary>
+	/// An action produced by a workflow transition.
+	/// </summary>
+	public interface ITransition : IAction
+	{
+		ITransitionType TransitionType {get;}
+	}
+}

@@ -1,0 +1,68 @@
+using System.Xml;
+
+namespace LanveTec.ENFramework
+{
+/// <summary>
+/// Provides data for the event that occurs after a transition is added.
+/// </summary>
+public class TransitionAddedEventArgs : CollectionEventArgs
+{
+	// INITIALIZATION
+
+	/// <summary>
+	/// Constructs an instance of TransitionAddedEventArgs.
+	/// </summary>
+	///
+	/// <param name="collection">
+	/// a ICollection representing the collection being affected.
+	/// </param>
+	/// <param name="transition">
+	/// a transition object representing the type of transition being affected.
+	/// </param>
+	/// <param name="newData">
+	/// the XML container on which the contents of the affected transition
+	/// is to be written to.
+	/// </param>
+	public TransitionAddedEventArgs(
+		ICollection collection, ITransition transition,
+		XmlElement newData)
+	: base(collection)
+	{
+		// Raised after the transition is added; NewData holds what was written during the add.
+		this.transition = transition;
+		this.newData = newData;
+	}
+
+	// PUBLIC MEMBERS
+	/// <summary>
+	/// A valid ITransition representing the kind of transition
+	/// being added.
+	/// </summary>
+	public ITransition Transition
+	{
+		get
+		{
+			return this.transition;
+		}
+	}
+	/// <summary>
+	/// An XML element to which transition creation can write
+	/// the contents of the new transition, if it wants to.
+	/// It is the responsibility of both the Framework__environment and the__service__code
+	/// to ensure the consistency of the XML data thus written.
+	/// </summary>
+	public XmlElement NewData
+	{
+		get
+		{
+			return this.newData;
+		}
+	}
+	
+	// INTERNAL MEMBERS
+	private ITransition transition;
+	private XmlElement newData;
+	
+}
+
+}
