@@ -1,0 +1,9 @@
+namespace LanveTec.ENFramework
+{
+	/// <summary>
+	/// The inbox of a collection.
+	/// </summary>
+	public interface IInbox
+	{
+	}
+}
