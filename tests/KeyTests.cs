@@ -18,5 +18,27 @@ namespace LanveTec.ENFramework.Tests
 			Dictionary<Key, string> byKey = new Dictionary<Key, string> { { fromString, "found" } };
 			Assert.Equal("found", byKey[fromLong]);
 		}
+
+		[Fact]
+		public void KeysOrderByValueAndNonKeysCompareAsOne()
+		{
+			Key small = new Key(3);
+			Key large = new Key(10);
+			Assert.True(small < large);
+			Assert.True(large > small);
+			Assert.True(small.CompareTo(large) < 0);
+			Assert.True(large.CompareTo(small) > 0);
+			Assert.Equal(0, small.CompareTo(new Key(3)));
+			Assert.Equal(1, small.CompareTo("3"));
+			Assert.Equal(1, small.CompareTo(null));
+		}
+
+		[Fact]
+		public void MissingOrMalformedValuesAreRejected()
+		{
+			Assert.Throws<ArgumentNullException>(() => new Key((object)null));
+			Assert.Throws<ArgumentNullException>(() => new Key((object)DBNull.Value));
+			Assert.Throws<FormatException>(() => new Key("x"));
+		}
 	}
 }
