@@ -184,8 +184,9 @@ public class DbmsInfo
 		else if (dbmsType == DbmsType.Oracle)
 		{
 			string format;
-			// The Oracle format mask has one '9' per digit, leaving out the minus sign. For
-			// example, "-12,5" gives the mask "99D9".
+			// The Oracle format mask has one '9' per digit, 'D' for the decimal separator and 'G' for
+			// each group separator, leaving out the minus sign. For example, "-1.234,5" gives the
+			// mask "9G999D9".
 			if (localString.StartsWith(NumberFormatInfo.CurrentInfo.NegativeSign))
                 format = new string('9', localString.Length - 1);
             else
@@ -200,6 +201,12 @@ public class DbmsInfo
                 if (localString.StartsWith(NumberFormatInfo.CurrentInfo.NegativeSign))
                     decimalIndex--;
 				format = format.Substring(0, decimalIndex) + "D" + format.Substring(decimalIndex + 1);
+			}
+			for (int groupIndex = localString.IndexOf(localFormat.NumberGroupSeparator); groupIndex >= 0; groupIndex = localString.IndexOf(localFormat.NumberGroupSeparator, groupIndex + 1))
+			{
+				// Shifted left by one past the sign, like the decimal separator.
+				int maskIndex = localString.StartsWith(NumberFormatInfo.CurrentInfo.NegativeSign) ? groupIndex - 1 : groupIndex;
+				format = format.Substring(0, maskIndex) + "G" + format.Substring(maskIndex + 1);
 			}
 			return "TO_NUMBER('" + localString + "', '" + format + "', " +
 				ConstantSyntax("NLS_NUMERIC_CHARACTERS = '" + localFormat.NumberDecimalSeparator + localFormat.NumberGroupSeparator + "'") + ")";

@@ -72,6 +72,7 @@ namespace LanveTec.ENFramework.Tests
 				Assert.Equal("1,234.5", sqlServer.NumericConstantSyntax("1.234,5"));
 				Assert.Equal("TO_NUMBER('-12,5', '99D9', 'NLS_NUMERIC_CHARACTERS = '',.''')", oracle.NumericConstantSyntax("-12,5"));
 				Assert.Equal("TO_NUMBER('12,5', '99D9', 'NLS_NUMERIC_CHARACTERS = '',.''')", oracle.NumericConstantSyntax("12,5"));
+				Assert.Equal("TO_NUMBER('-1.234,5', '9G999D9', 'NLS_NUMERIC_CHARACTERS = '',.''')", oracle.NumericConstantSyntax("-1.234,5"));
 			}
 			finally
 			{
