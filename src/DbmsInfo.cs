@@ -141,7 +141,7 @@ public class DbmsInfo
 	}
 	public string NullValueSyntax()
 	{
-		if (DbmsType == DbmsType.SqlServer)
+		if (DbmsType != DbmsType.Oracle)
 		{
 			return "ISNULL";
 		}
@@ -149,7 +149,7 @@ public class DbmsInfo
 	}
 	public string ScoreOperatorSyntax()
 	{
-		if (DbmsType == DbmsType.SqlServer)
+		if (DbmsType != DbmsType.Oracle)
 		{
 			return "RANK";
 		}

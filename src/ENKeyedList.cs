@@ -30,6 +30,8 @@ public class ENKeyedList<T> : ENList<T> where T:IENKeyedObject
 
 	public void AddRange(IEnumerable<T> collection)
 	{
+		// Copied first, so a sequence that can be read only once reaches the dictionary too.
+		collection = new List<T>(collection);
 		base.AddRange(collection);
 		foreach (T item in collection)
 			if ((item != null) && (item.Key != null))

@@ -91,17 +91,17 @@ public class ENLog
 			fileMutex.WaitOne();
 			try
 			{
-				// The writer is not closed if a write fails partway, which leaves the stream to
-				// the finalizer.
-				FileStream logFile = new FileStream(logFileName, FileMode.Append, FileAccess.Write, FileShare.Write);
-				StreamWriter writer = new StreamWriter(logFile);
-				string message =
-					System.Threading.Thread.CurrentThread.ManagedThreadId.ToString("00000000") + " " +
-					mLineCount.ToString("00000") + " " +
-					age.TotalSeconds.ToString("00000.0000") +
-					" : " + value;
-				writer.WriteLine(message);
-				writer.Close();
+				using (FileStream logFile = new FileStream(logFileName, FileMode.Append, FileAccess.Write, FileShare.Write))
+				using (StreamWriter writer = new StreamWriter(logFile))
+				{
+					string message =
+						System.Threading.Thread.CurrentThread.ManagedThreadId.ToString("00000000") + " " +
+						mLineCount.ToString("00000") + " " +
+						age.TotalSeconds.ToString("00000.0000") +
+						" : " + value;
+					writer.WriteLine(message);
+					writer.Close();
+				}
 			}
 			catch (Exception)
 			{
@@ -110,10 +110,10 @@ public class ENLog
 			}
 			finally
 			{
+				// Counts failed writes as well, so gaps in the line numbers mark lines that were lost.
+				mLineCount++;
 				fileMutex.ReleaseMutex();
 			}
-			// Counts failed writes as well, so gaps in the line numbers mark lines that were lost.
-			mLineCount++;
 		}
 	}
 

@@ -108,16 +108,18 @@ public static class ErrorReport
 					File.Delete(tempPath);
 				}
 			}
-			FileStream stream = new FileStream(tempPath, FileMode.Append, FileAccess.Write, FileShare.Write);
-			StreamWriter writer = new StreamWriter(stream);
-			writer.WriteLine("Current Thread ID: " + Thread.CurrentThread.ManagedThreadId.ToString("00000000"));
-			writer.WriteLine("Current Time: " + DateTime.Now.ToString());
-			writer.WriteLine("Title: " + title);
-			writer.WriteLine("Message: Sorry, " + Join(e, messageSuffix));
-			writer.WriteLine("Source: " + e.GetBaseException().StackTrace);
-			writer.WriteLine("Type: " + e.GetType().FullName);
-			writer.WriteLine("");
-			writer.Close();
+			using (FileStream stream = new FileStream(tempPath, FileMode.Append, FileAccess.Write, FileShare.Write))
+			using (StreamWriter writer = new StreamWriter(stream))
+			{
+				writer.WriteLine("Current Thread ID: " + Thread.CurrentThread.ManagedThreadId.ToString("00000000"));
+				writer.WriteLine("Current Time: " + DateTime.Now.ToString());
+				writer.WriteLine("Title: " + title);
+				writer.WriteLine("Message: Sorry, " + Join(e, messageSuffix));
+				writer.WriteLine("Source: " + e.GetBaseException().StackTrace);
+				writer.WriteLine("Type: " + e.GetType().FullName);
+				writer.WriteLine("");
+				writer.Close();
+			}
 		}
 		catch (Exception)
 		{
